@@ -188,6 +188,7 @@ namespace JS8Map3
             if (MyItem.heardList.Count >= 75 && cycle < 70)
             {
                cycle= 60;
+               remainTimer.Interval = TimeSpan.FromSeconds(cycle);
                cycletime.Text = TextboxCycleTime;
                cycletimelbl.Content= "Cycle at 60 > : high record count" ;
             }
@@ -245,7 +246,7 @@ namespace JS8Map3
                 //2)Read the INT in the textbox
                 //3)Set the timer to the new value
                 //4)Start the timer at the new cycle time.
-                var newcycle = Int16.Parse(SetCycleTime.Text);
+                var newcycle = UInt16.Parse(SetCycleTime.Text);
 
                 cycle = newcycle;
                 MessageBox.Show("Updating Database read cycle time to: " + cycle + " seconds");
@@ -306,10 +307,10 @@ namespace JS8Map3
             var newportNumber = 0;
             try
             {
-                // Int16.Parse accepts only -32768 to 32767, so ports from 32768 up throw
-                // OverflowException and non-numeric text throws FormatException. Both derive from
-                // SystemException and reach the catch below.
-                newportNumber = Int16.Parse(Porttextbox.Text);
+                // UInt16.Parse accepts only 0 to 65535, so a negative number or a port above that
+                // throws OverflowException and non-numeric text throws FormatException. Both derive
+                // from SystemException and reach the catch below.
+                newportNumber = UInt16.Parse(Porttextbox.Text);
                 portNumber = newportNumber;
                 MessageBox.Show("Updating port to: " + newportNumber);
                 Currentporttextbox.Text = newportNumber.ToString();
@@ -1095,7 +1096,7 @@ namespace JS8Map3
 
 
             //Break up pairs into 2 strings then into 2 ints
-            var str = UserGridTextbox.Text;
+            var str = GridGrab;
             string value = "";
             // Only grids in this table can be saved. Any other grid falls through to the message
             // below, and nothing is stored.
