@@ -42,12 +42,8 @@ namespace GetDataClient.Tests
             process.BeginOutputReadLine();
             if (!withPort) return;
             WaitFor("successful port conversion");
-            var end = DateTime.UtcNow + Patience;
-            while (!IPGlobalProperties.GetIPGlobalProperties().GetActiveUdpListeners().Any(ep => ep.Port == Port))
-            {
-                if (DateTime.UtcNow > end) throw new TimeoutException("port " + Port + " was not bound");
-                Thread.Sleep(20);
-            }
+            if (!SpinWait.SpinUntil(() => IPGlobalProperties.GetIPGlobalProperties().GetActiveUdpListeners().Any(ep => ep.Port == Port), Patience))
+                throw new TimeoutException("port " + Port + " was not bound");
         }
 
         public bool HasExited => process.HasExited;
