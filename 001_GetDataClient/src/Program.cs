@@ -16,10 +16,11 @@ namespace GetDataClient {
         /// the loop.
         /// </summary>
         static void Main(string[] args) {
-            // With no argument, a message is printed but startup continues with an empty
-            // serverPort. The port check below then fails and leaves port at 0.
+            // With no argument, a message is printed and the program ends before the database is
+            // opened or any port is bound.
             if (args == null || args.Length < 1) {
                 System.Console.WriteLine("unable to launch missing argument");
+                return;
             }else {
                 serverPort = args[0];
                 if (args.Length > 1) {
@@ -773,19 +774,33 @@ namespace GetDataClient {
                         // deserializer.
                         if (packetData.Contains("GRID"))
                         {
-                            // Malformed JSON, or a missing "params" object, throws here. The catch
-                            // sits outside the while loop, so one bad packet stops all further
-                            // listening.
-                            dynamic jsonObj = JsonConvert.DeserializeObject(packetData);
-                            string Call = jsonObj["params"].CALL;
-                            string Grid = jsonObj["params"].GRID;
+                            // Malformed JSON, or a missing "params" object, throws here. Its
+                            // message is printed and the loop goes on with the next packet.
+                            dynamic jsonObj;
+                            string Call, Grid;
+                            try
+                            {
+                                jsonObj = JsonConvert.DeserializeObject(packetData);
+                                Call = jsonObj["params"].CALL;
+                                Grid = jsonObj["params"].GRID;
+                            }
+                            catch (Exception e)
+                            {
+                                Console.WriteLine(e.Message);
+                                continue;
+                            }
 
 
                             // A missing CALL or GRID property reads as null. Such packets are
-                            // counted under callErrorCount and skipped.
+                            // counted under callErrorCount, and a missing GRID also under
+                            // gridErrorCount, and skipped.
                             if ((Call == null) || (Grid == null))
                             {
                                 callErrorCount = callErrorCount + 1;
+                                if (Grid == null)
+                                {
+                                    gridErrorCount = gridErrorCount + 1;
+                                }
                             }
                             else
                             {
@@ -811,18 +826,17 @@ namespace GetDataClient {
                                         GridLengthErrorCount = GridLengthErrorCount + 1;
                                     }
 
-                                    // A call shorter than 4 characters is counted here, but it is
-                                    // not excluded. The else below pairs only with the
-                                    // longer-than-6 test, so short calls still reach the insert.
+                                    // A call shorter than 4 characters is counted here and not
+                                    // stored.
                                     if (CallLength < 4)
                                     {
                                         callLengthErrorCount = callLengthErrorCount + 1;
                                     }
 
                                     // Calls longer than 6 characters are counted and not stored.
-                                    // This is the only call-length rule that blocks storage, and
-                                    // it applies only to grids that contained a space.
-                                    if (CallLength > 6)
+                                    // The call-length rules apply only to grids that contained a
+                                    // space.
+                                    else if (CallLength > 6)
                                     {
                                         callLengthErrorCount = callLengthErrorCount + 1;
                                     }
@@ -830,7 +844,7 @@ namespace GetDataClient {
                                     //populate database with corrected call sign and grid
                                     else
                                     {
-                                        // Only space-containing grids with a call of at most 6
+                                        // Only space-containing grids with a call of 4 to 6
                                         // characters reach this point.
                                         var value = "";
                                         // The lookup is case-sensitive, so "en83" is not found
@@ -888,10 +902,10 @@ namespace GetDataClient {
                                     if (CallLength < 4)
                                     {
                                         callLengthErrorCount = callLengthErrorCount + 1;
-                                        if (CallLength > 6)
-                                        {
-                                            callLengthErrorCount = callLengthErrorCount + 1;
-                                        }
+                                    }
+                                    if (CallLength > 6)
+                                    {
+                                        callLengthErrorCount = callLengthErrorCount + 1;
                                     }
 
                                 }

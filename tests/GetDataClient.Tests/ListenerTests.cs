@@ -38,22 +38,24 @@ namespace GetDataClient.Tests
         }
 
         [Fact]
-        public void APacketWithCallAndGridThatIsNotJsonEndsTheListenerWithItsMessage()
+        public void APacketWithCallAndGridThatIsNotJsonOrHasNoParamsIsReportedAndListeningGoesOn()
         {
             using var listener = new Listener();
             listener.Send("CALL K1ABC GRID EN83");
+            listener.Send("{\"CALL\":\"K2ABC\",\"GRID\":\"EN83\"}");
+            listener.Send(Listener.Spot("W2XYZ", "FN42"));
+            listener.WaitFor("W2XYZ:FN42");
             listener.WaitFor("Unexpected character encountered while parsing value");
-            Assert.True(SpinWait.SpinUntil(() => listener.HasExited, 20000));
+            listener.WaitFor("Cannot perform runtime binding on a null reference");
+            Assert.Equal(new[] { "N0CALL EN83 805,275", "W2XYZ FN42 1010,260" }, listener.Rows());
         }
 
         [Fact]
-        public void WithoutAPortArgumentItSaysSoAndStillListens()
+        public void WithoutAPortArgumentItSaysSoAndEnds()
         {
             using var listener = new Listener(withPort: false);
             listener.WaitFor("unable to launch missing argument");
-            listener.WaitFor("could not parse '' to an int.");
-            Thread.Sleep(500);
-            Assert.False(listener.HasExited);
+            Assert.True(SpinWait.SpinUntil(() => listener.HasExited, 20000));
         }
     }
 }
