@@ -119,15 +119,19 @@ namespace JS8Map3
                     MessageBox.Show("WARNING: JS8Call API Server is unavailable." + Environment.NewLine + "Please check JS8Call Settings / Reporting Menu." + Environment.NewLine +  "JS8Map requires the following JS8Call Settings :" + Environment.NewLine +
                                         "Settings / Reporting : JS8Call API Checkbox checked" + Environment.NewLine + "JS8Call Settings / Reporting : Enable UDP Server API checkbox checked"
                                 +Environment.NewLine + "JS8Map must exit" );
-                    // Closing raises Closed, which runs MainWindow_Closed.
+                    // Closing raises Closed, which runs MainWindow_Closed. Nothing is loaded into
+                    // the closed window.
                     this.Close();
+                    return;
 
                 }
             countGrids = 0;
             MyItem.heardList.Clear();
-            // Clearing the canvas also removes titleblock and listView declared in XAML. Addpin
-            // puts titleblock back after each pin.
+            // Clearing the canvas also removes titleblock and listView declared in XAML.
+            // titleblock is put back at once, even for an empty table, and Addpin puts it back on
+            // top after each pin.
             Picture.Children.Clear();
+            Picture.Children.Add(titleblock);
             var myConnection = new SQLiteConnection("URI=file:C:\\JS8Map\\radio.db3");
             myConnection.Open();
             var cmd = new SQLiteCommand(myConnection);
@@ -140,6 +144,7 @@ namespace JS8Map3
                 Addpin(Convert.ToSingle(reader["X"]), Convert.ToSingle(reader["Y"]), Convert.ToString(reader["call"]), Convert.ToString(reader["grid"]), Convert.ToString(reader["UTC"]));
 
             }
+            reader.Close();
             myConnection.Close();
         }
 
@@ -189,7 +194,7 @@ namespace JS8Map3
             {
                cycle= 60;
                remainTimer.Interval = TimeSpan.FromSeconds(cycle);
-               cycletime.Text = TextboxCycleTime;
+               cycletime.Text = cycle.ToString();
                cycletimelbl.Content= "Cycle at 60 > : high record count" ;
             }
             else 
@@ -247,6 +252,11 @@ namespace JS8Map3
                 //3)Set the timer to the new value
                 //4)Start the timer at the new cycle time.
                 var newcycle = UInt16.Parse(SetCycleTime.Text);
+                // A zero interval would make the timer fire without pause; it takes the error path.
+                if (newcycle == 0)
+                {
+                    throw new FormatException("The cycle time must be 1 second or more.");
+                }
 
                 cycle = newcycle;
                 MessageBox.Show("Updating Database read cycle time to: " + cycle + " seconds");
@@ -265,6 +275,8 @@ namespace JS8Map3
             {
                 MessageBox.Show("Error: Incorrect Format, a 4 digit or less number was expected, below is the error info:  \n \n " + g);
                 cycle = 30;
+                remainTimer.Interval = TimeSpan.FromSeconds(cycle);
+                cycletime.Text = cycle.ToString();
                 SetCycleTime.Clear();
             }
         }
@@ -1140,6 +1152,7 @@ namespace JS8Map3
                 cmd.Parameters.AddWithValue("@x", part1);
                 cmd.Parameters.AddWithValue("@y", part2);
                 cmd.ExecuteNonQuery();
+                Entergrid.Close();
                 MessageBox.Show("writing new call and grid to database.....");
 
                     //Write grid to properties storage 
