@@ -776,11 +776,10 @@ namespace GetDataClient {
                         {
                             // Malformed JSON, or a missing "params" object, throws here. Its
                             // message is printed and the loop goes on with the next packet.
-                            dynamic jsonObj;
                             string Call, Grid;
                             try
                             {
-                                jsonObj = JsonConvert.DeserializeObject(packetData);
+                                dynamic jsonObj = JsonConvert.DeserializeObject(packetData);
                                 Call = jsonObj["params"].CALL;
                                 Grid = jsonObj["params"].GRID;
                             }
