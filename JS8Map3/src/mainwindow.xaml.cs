@@ -20,7 +20,7 @@ namespace JS8Map3
         /// These lists are static, shared by all instances of the window and kept for the whole run
         /// of the program.
         /// </summary>
-        public class MyItem
+        public class StationLists
         {
             /// <summary>
             /// Holds the grids of the pins drawn since the last clear, one entry per pin.
@@ -37,7 +37,7 @@ namespace JS8Map3
         /// <summary>
         /// Holds the number of pins so far in the grid being added, set anew by each Addpin call.
         /// </summary>
-        public int countGrids = new int();
+        public int countGrids = 0;
 
         private void OpenWithStartInfo()
         {
@@ -72,7 +72,7 @@ namespace JS8Map3
             Closed += MainWindow_Closed;
             // The first tick, and so the first map load, comes only after one full cycle. Until
             // then the map and the list stay empty.
-            remainTimer.Tick += MyMethod;
+            remainTimer.Tick += RemainTimer_Tick;
             // The interval starts at the field value of 20 seconds. cycle is not read from
             // settings, so every start uses 20 until the user sets another value.
             remainTimer.Interval = TimeSpan.FromSeconds(cycle);
@@ -80,8 +80,7 @@ namespace JS8Map3
 
             // heardList is a plain List, which sends no change notifications. Every change must be
             // followed by callist1.Items.Refresh() for the ListBox to show it.
-            callist1.ItemsSource = MyItem.heardList;
-            string date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            callist1.ItemsSource = StationLists.heardList;
 
             UserCallSignTextbox.Text = Properties.Settings.Default.UserCallsign.ToUpper();
             UserGridTextbox.Text = Properties.Settings.Default.UserGrid.ToUpper();
@@ -97,16 +96,16 @@ namespace JS8Map3
         {
             // This kills every process named GetDataClient, including ones this window did not
             // start. WaitForExit holds the close until each one has ended.
-            foreach (Process processDeleteOpenResults in Process.GetProcessesByName("GetDataClient"))
+            foreach (Process listenerProcess in Process.GetProcessesByName("GetDataClient"))
             {
-                processDeleteOpenResults.Kill();
-                processDeleteOpenResults.WaitForExit();
+                listenerProcess.Kill();
+                listenerProcess.WaitForExit();
             }
         }
 
         /// <summary>
-        /// Rebuilds the list and every pin from Radio_Data. usedGrids is not cleared here; MyMethod
-        /// clears it before calling.
+        /// Rebuilds the list and every pin from Radio_Data. usedGrids is not cleared here;
+        /// RemainTimer_Tick clears it before calling.
         /// </summary>
         public void LoadAllPinsFromDataBase(string PathOFDataBase)
         {
@@ -126,7 +125,7 @@ namespace JS8Map3
 
                 }
             countGrids = 0;
-            MyItem.heardList.Clear();
+            StationLists.heardList.Clear();
             // Clearing the canvas also removes titleblock and listView declared in XAML.
             // titleblock is put back at once, even for an empty table, and Addpin puts it back on
             // top after each pin.
@@ -155,42 +154,41 @@ namespace JS8Map3
         private void Addpin(float X, float Y, string call, string grid, string UTC)
         {
 
-            MyItem.heardList.Add(call + " : " + grid + " : " + UTC);
+            StationLists.heardList.Add(call + " : " + grid + " : " + UTC);
             callist1.Items.Refresh();
 
-            MyItem.usedGrids.Add(grid);
+            StationLists.usedGrids.Add(grid);
              
             // The count includes the entry just added, so the first station in a grid gives 1 and
             // the second gives 2.
-            countGrids = MyItem.usedGrids.Count(item => item == grid);
+            countGrids = StationLists.usedGrids.Count(item => item == grid);
             
 
-            if (MyItem.usedGrids.Contains(grid) && countGrids >= 2)
+            if (StationLists.usedGrids.Contains(grid) && countGrids >= 2)
             {
 
                 // Worked example with EN09 at 540,145: the first pin sits at 540,145 and the
                 // second at 545,150. From the third on, the +5 and -5 cancel, so the pin lands on
                 // 540,145 again.
-                float offsetY = 5;
-                X += offsetY;
-                Y += offsetY;
+                float offset = 5;
+                X += offset;
+                Y += offset;
             if (countGrids >= 3) {
 
-                    X -=  offsetY;
-                    Y -=  offsetY;
+                    X -=  offset;
+                    Y -=  offset;
                 };
 
             };
             // Shows the number of rows drawn so far in this reload.
-            counter.Text = MyItem.heardList.Count.ToString();
+            counter.Text = StationLists.heardList.Count.ToString();
 
-            string TextboxCycleTime = cycle.ToString();
-                cycletime.Text = TextboxCycleTime;
+                cycletime.Text = cycle.ToString();
                 Currentporttextbox.Text = portNumber.ToString();
 
             // This is tested per pin, so the label switches on the 75th row of a reload. When a
             // reload has fewer than 75 rows, it goes back to "Current cycle time".
-            if (MyItem.heardList.Count >= 75 && cycle < 70)
+            if (StationLists.heardList.Count >= 75 && cycle < 70)
             {
                cycle= 60;
                remainTimer.Interval = TimeSpan.FromSeconds(cycle);
@@ -205,12 +203,11 @@ namespace JS8Map3
             var newpin = new MapPin();
             newpin.Information = call + " : " + grid + " \n" + UTC + " ";
 
-            MapPin _pin = newpin;
-            Picture.Children.Add(_pin);
+            Picture.Children.Add(newpin);
             // X and Y are pixel positions on the Picture canvas, taken from the grid table in
             // Button_Click.
-            Canvas.SetLeft(_pin, X);
-            Canvas.SetTop(_pin, Y);
+            Canvas.SetLeft(newpin, X);
+            Canvas.SetTop(newpin, Y);
 
             //Call Elements to see, If declared in xaml code, elements get dispalyed over the canvas, but if declared in .cs file , canvas gets displayed over it
             //After adding pin, recall callsign textbox in order to see it
@@ -223,12 +220,12 @@ namespace JS8Map3
         /// Runs on the UI thread, since DispatcherTimer raises Tick through the dispatcher. The
         /// database read and the redraw block the window while they run.
         /// </summary>
-        private void MyMethod(object sender, EventArgs e)
+        private void RemainTimer_Tick(object sender, EventArgs e)
         {
             // This must run before every reload. Addpin counts earlier entries of the same grid in
             // this list, so entries left from the last tick would make every pin look like a
             // repeat and shift it.
-            MyItem.usedGrids.Clear();
+            StationLists.usedGrids.Clear();
             LoadAllPinsFromDataBase("C:\\JS8Map\\radio.db3"); //re load all map pins
         }
 
@@ -243,7 +240,6 @@ namespace JS8Map3
         private void SubmitButton1_Click(object sender, RoutedEventArgs e)
         {
         
-            string textboxCycleTime;
             try
             {
 
@@ -267,8 +263,7 @@ namespace JS8Map3
                 remainTimer.Interval = TimeSpan.FromSeconds(cycle);
                 remainTimer.Start();
                 SetCycleTime.Clear();
-                textboxCycleTime = cycle.ToString();
-                cycletime.Text = textboxCycleTime;
+                cycletime.Text = cycle.ToString();
    
             }
             catch (SystemException g)
@@ -298,14 +293,14 @@ namespace JS8Map3
             conn.Close();
             
             //remove all pins from heard box
-            MyItem.heardList.Clear();
+            StationLists.heardList.Clear();
             //delete all pins and reload map
             canvas2.Children.Remove(callist1);
             canvas2.Children.Add(callist1);
             
             Picture.Children.Remove(titleblock);
             Picture.Children.Add(titleblock);
-            counter.Text = MyItem.heardList.Count.ToString();
+            counter.Text = StationLists.heardList.Count.ToString();
             canvas2.Children.Remove(counter);
             canvas2.Children.Add(counter);
              // With the table just emptied, this draws nothing unless the helper has written new
@@ -329,10 +324,10 @@ namespace JS8Map3
                 Porttextbox.Clear();
                 // This is the same kill as on close. Only the helper started below, with the new
                 // port, is left running.
-                foreach (Process processDeleteOpenResults in Process.GetProcessesByName("GetDataClient"))
+                foreach (Process listenerProcess in Process.GetProcessesByName("GetDataClient"))
                 {
-                    processDeleteOpenResults.Kill();
-                    processDeleteOpenResults.WaitForExit();
+                    listenerProcess.Kill();
+                    listenerProcess.WaitForExit();
                 }
                 OpenWithStartInfo();
 
@@ -358,12 +353,12 @@ namespace JS8Map3
         private void Button_Click(object sender, RoutedEventArgs e)
         {
             // Callsign and Grid count validation 
-            string GridGrab = UserGridTextbox.Text.ToUpper();
+            string gridGrab = UserGridTextbox.Text.ToUpper();
             string callGrab = UserCallSignTextbox.Text.ToUpper();
 
             // Lengths are checked on the upper-cased text: a call of 3 to 6 characters and a grid
             // of exactly 4, e.g. W1AW and EN09. Both fields are cleared on failure.
-            if (callGrab.Length < 3 || callGrab.Length > 6 || GridGrab.Length != 4)
+            if (callGrab.Length < 3 || callGrab.Length > 6 || gridGrab.Length != 4)
             {
                 MessageBox.Show("Callsign or grid is incorrect lenght, please use a valid callsign & grid");
                 UserCallSignTextbox.Clear();
@@ -1108,11 +1103,10 @@ namespace JS8Map3
 
 
             //Break up pairs into 2 strings then into 2 ints
-            var str = GridGrab;
             string value = "";
             // Only grids in this table can be saved. Any other grid falls through to the message
             // below, and nothing is stored.
-            if (dictionary.TryGetValue(str, out value))
+            if (dictionary.TryGetValue(gridGrab, out value))
             {
                 String[] substrings = value.Split(',');
                 if (substrings.Length > 8)
@@ -1131,21 +1125,16 @@ namespace JS8Map3
                 var Entergrid = new SQLiteConnection("URI=file:C:\\JS8Map\\radio.db3");
                 Entergrid.Open();
                 var cmd = new SQLiteCommand(Entergrid);
-                string CallSign = UserCallSignTextbox.Text.ToUpper();
-                string Grid = UserGridTextbox.Text.ToUpper();
                 // The id is fixed, so the user's own station is always row 1. INSERT OR REPLACE
                 // overwrites the earlier row only when id is a unique or primary key of
                 // Radio_Data; otherwise each save adds another row.
                 int id = 1;
-
-                Convert.ToInt32(part1); //X cord
-                    Convert.ToInt32(part2); //y Cord
                 string UTC = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 cmd.CommandText = "INSERT OR REPLACE INTO Radio_Data (id, Call, Grid, UTC, X, Y) VALUES (@id, @call, @grid, @utc, @x, @y) ";
                 cmd.Parameters.AddWithValue("@id", id.ToString());
-                cmd.Parameters.AddWithValue("@call", CallSign);
-                cmd.Parameters.AddWithValue("@grid", Grid);
+                cmd.Parameters.AddWithValue("@call", callGrab);
+                cmd.Parameters.AddWithValue("@grid", gridGrab);
                 cmd.Parameters.AddWithValue("@utc", UTC);
                 // X and Y go in as the text parts. LoadAllPinsFromDataBase reads them back with
                 // Convert.ToSingle.
