@@ -23,9 +23,6 @@ namespace GetDataClient {
                 return;
             }else {
                 serverPort = args[0];
-                if (args.Length > 1) {
-                    string MyRestartFlag = args[1];
-                }
                 System.Console.WriteLine("setting port to : " + serverPort);
             }
 
@@ -711,12 +708,8 @@ namespace GetDataClient {
             inCall = "N0CALL";
             inGrid = "EN83";
             string inX, inY;
-            
-            int xi, yi;
             inX = "805";
             inY = "275";
-            xi = Convert.ToInt32(inX);
-            yi = Convert.ToInt32(inY);
 
             //adding time to database and console line
             string dbDateNow = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -756,7 +749,7 @@ namespace GetDataClient {
             int gridErrorCount = 0;
             int callErrorCount = 0;
             int callLengthErrorCount = 0;
-            int GridLengthErrorCount = 0;
+            int gridLengthErrorCount = 0;
 
             try
             {
@@ -822,7 +815,7 @@ namespace GetDataClient {
                                     //check length
                                     if (GridLength != 4)
                                     {
-                                        GridLengthErrorCount = GridLengthErrorCount + 1;
+                                        gridLengthErrorCount = gridLengthErrorCount + 1;
                                     }
 
                                     // A call shorter than 4 characters is counted here and not
@@ -863,12 +856,11 @@ namespace GetDataClient {
                                             // "805" and "275".
                                             string outX = split[0];
                                             string outY = split[1];
-                                            int ix, iy;
                                             // Convert.ToInt32 throws a FormatException on any
                                             // non-numeric table entry. Because the catch sits
                                             // outside the loop, that would end the listener.
-                                            ix = Convert.ToInt32(outX);
-                                            iy = Convert.ToInt32(outY);
+                                            Convert.ToInt32(outX);
+                                            Convert.ToInt32(outY);
                                             // No id is given, so SQLite assigns a new rowid.
                                             // Replacing an existing call therefore gives that
                                             // station a new id.
@@ -897,7 +889,7 @@ namespace GetDataClient {
                                 //else GRID has the wrong length
                                 else if (GridLength != 4)
                                 {
-                                    GridLengthErrorCount = GridLengthErrorCount + 1;
+                                    gridLengthErrorCount = gridLengthErrorCount + 1;
                                     if (CallLength < 4)
                                     {
                                         callLengthErrorCount = callLengthErrorCount + 1;
@@ -924,11 +916,11 @@ namespace GetDataClient {
                                         }
                                         string outX = split[0];
                                         string outY = split[1];
-                                        int ix, iy;
 
-                                        //convert to int for tesing in future
-                                        ix = Convert.ToInt32(outX);
-                                        iy = Convert.ToInt32(outY);
+                                        // Throws a FormatException on a non-numeric table entry,
+                                        // which ends the listener.
+                                        Convert.ToInt32(outX);
+                                        Convert.ToInt32(outY);
 
                                         // No id is given, so SQLite assigns a new rowid. Replacing
                                         // an existing call therefore gives that station a new id.
@@ -949,7 +941,7 @@ namespace GetDataClient {
                                     {
                                         // This message is the only place where the error counters
                                         // are shown. It prints their running totals since startup.
-                                        System.Console.WriteLine(Grid + " is not found. here is error counts no grid : " + gridErrorCount.ToString() + " call length : " + callLengthErrorCount.ToString()  +" grid length : " + GridLengthErrorCount.ToString());
+                                        System.Console.WriteLine(Grid + " is not found. here is error counts no grid : " + gridErrorCount.ToString() + " call length : " + callLengthErrorCount.ToString()  +" grid length : " + gridLengthErrorCount.ToString());
                                     }
                                 }
                             }
